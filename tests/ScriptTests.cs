@@ -41,7 +41,8 @@ public class ScriptTests {
 		var setpos = seat.AddComponent<Setpos>();
 		setpos.target = car;
 		setpos.target1 = car1;
-		car.transform.position = car.transform.rotation = new Vector3(1, 2, 3);
+		car.transform.position = new Vector3(1, 2, 3);
+		car.transform.rotation = new Vector3(0, 90, 0);
 		car1.SetActive(false);
 		seat.SendMessage("Update");
 		var t = seat.transform;
