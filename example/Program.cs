@@ -43,8 +43,6 @@ while ((line = Console.ReadLine()) != null) {
 		car2.SetActive(w[1] == "2");
 	}
 	foreach (var o in scene)
-		o.SendMessage("FixedUpdate");
-	foreach (var o in scene)
 		o.SendMessage("Update");
 	Console.WriteLine($"health {sli.value} score {ui.score} damaged {ui.damagedDialog.activeSelf} arrow {arrow.transform.eulerAngles} camera {cam.transform.eulerAngles} seat car{(seat.transform.parent == car.transform ? 1 : 2)}");
 }

@@ -15,7 +15,7 @@ public class Swiper : MonoBehaviour {
 
 	}
 	
-	void FixedUpdate () {
+	void Update () {
 		foreach (Touch touch in Input.touches) {
 			
 			if (touch.phase == TouchPhase.Began) {

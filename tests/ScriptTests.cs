@@ -59,9 +59,12 @@ public class ScriptTests {
 		cams[1].AddComponent<Swiper1>().cam = cams[1];
 		foreach (var cam in cams) {
 			cam.SendMessage("Start");
+			// The touch begins on a frame with no fixed step.
 			foreach (var (phase, at) in new[] { (TouchPhase.Began, 100f), (TouchPhase.Moved, -2000f) }) {
 				Input.touches = new[] { new Touch { phase = phase, position = new Vector2(at, at) } };
-				cam.SendMessage("FixedUpdate");
+				if (phase == TouchPhase.Moved)
+					cam.SendMessage("FixedUpdate");
+				cam.SendMessage("Update");
 			}
 			Assert.Equal(new Vector3(0, -21, 20), cam.transform.eulerAngles);
 		}
