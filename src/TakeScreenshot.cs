@@ -7,15 +7,15 @@ public class TakeScreenshot : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		if (Input.GetKeyDown(KeyCode.Return)) {
-			string dt;
+			string fileName;
 			// Skips numbers whose file already exists, so earlier captures are never overwritten.
 			do {
 				screenshotCount++;
-				dt = "screenshot" + screenshotCount + ".png";
-			} while (System.IO.File.Exists (dt));
+				fileName = "screenshot" + screenshotCount + ".png";
+			} while (System.IO.File.Exists (fileName));
 			
 			// Size factor 6 renders at six times screen resolution.
-			Application.CaptureScreenshot (dt, 6);
+			Application.CaptureScreenshot (fileName, 6);
 		}
 	}
 }
